@@ -1,7 +1,10 @@
+using System;
 using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using System.Net.Http;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Plugin.InAppBilling;
 using Xamarin.Essentials;
@@ -90,9 +93,415 @@ namespace obviZa
         private static readonly Color LivingInColor = Color.FromHex("#FFC000");
         private static readonly Color YouColor = Color.Red;
 
-        public Analytics_Result()
+        public string MyHTTPResponse = "";
+
+        /// <summary>
+        /// The three averages of the last HWBBB reply. They start at "0" because the fill code
+        /// runs even when no request was made, and parsing an empty value would throw.
+        /// </summary>
+        private string TmpGlobal = "0";
+        private string TmpOrigin = "0";
+        private string TmpLivingIn = "0";
+
+        /// <summary>
+        /// The option is Analytics_HWBBB's: 1 height, 2 weight, 3 BMI, 4 BMR, 5 BSA. Only that
+        /// option's section is shown; BMR is loaded by OnAppearing.
+        /// </summary>
+        public Analytics_Result(int TmpAnalyticsOption)
         {
             InitializeComponent();
+            MYGlobalLanguage.SetLanguageKeys();
+            BackgroundColor = MYGlobalConstants.MYContentPageBGColor;
+            switch (TmpAnalyticsOption)
+            {
+                case 1:
+                    Title = MYGlobalLanguage.MYPageContent_Height;
+                    Lay_Height.IsVisible = true;
+                    GetHeight();
+                    break;
+                case 2:
+                    Title = MYGlobalLanguage.MYPageContent_Weight;
+                    Lay_Weight.IsVisible = true;
+                    GetWeight();
+                    break;
+                case 3:
+                    Title = MYGlobalLanguage.MYPageContent_BMI;
+                    Lay_BMI.IsVisible = true;
+                    GetBMI();
+                    break;
+                case 4:
+                    Title = MYGlobalLanguage.MYPageContent_BMR;
+                    Lay_BMR.IsVisible = true;
+                    break;
+                case 5:
+                    Title = MYGlobalLanguage.MYPageContent_BSA;
+                    Lay_BSA.IsVisible = true;
+                    GetBSA();
+                    break;
+            }
+        }
+        /// <summary>
+        /// Loads the weight averages and fills the four weight bars plus the lean-mass and body-fat
+        /// figures. The bar section below runs even when the request is skipped or fails, so it
+        /// then shows whatever TmpGlobal, TmpOrigin and TmpLivingIn held before.
+        /// </summary>
+        private async void GetWeight()
+        {
+            if (MYGlobalFunctions.CheckConnectivity() == 1)
+            {
+                if (MYGlobalConstants.MYUser_Email_ValidFlag == 1)
+                {
+                    MYActivtyIndicator_IsLoading();
+
+                    try
+                    { 
+                        MyHTTPResponse = await MYGlobalFunctions.MyHTTPReqRes(("&p6=HWBBB" + "&p7=2").Trim());
+
+                        if (MyHTTPResponse == "NOT_ALLOWED")
+                        {
+                            await DisplayAlert("", MYGlobalLanguage.AccessDenied, MYGlobalLanguage.MYPage_OK);
+                        }
+                        else
+                        {
+                            // The server sends "_Q_" in place of double quotes, and they must be
+                            // restored before the text parses as JSON.
+                            MyHTTPResponse = MyHTTPResponse.Replace("_Q_", "\"");
+
+                            JObject MyJSON = (JObject)JsonConvert.DeserializeObject(MyHTTPResponse);
+
+                            // The wait comes between parsing and reading the three fields, so a
+                            // longer platform delay holds the spinner on screen for longer.
+                            await Task.Delay(MYGlobalConstants.MYPlatform_DelaySleep);
+
+                            // A missing key gives null from the indexer, so the Value call throws
+                            // and leaves all three averages at their earlier values.
+                            TmpGlobal = MyJSON["Global"].Value<string>();
+                            TmpOrigin = MyJSON["Origin"].Value<string>();
+                            TmpLivingIn = MyJSON["LivingIn"].Value<string>();
+
+                            MyJSON = null;
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        
+                    }
+
+                    // The spinner is always cleared after a failed request as well, because the
+                    // catch above swallows every error.
+                    MYActivtyIndicator_IsFullyLoaded();
+                }
+                else
+                {
+                    DependencyService.Get<IMYGlobalInterfaces>().MYShortToastAlert(MYGlobalLanguage.MYPage_Email_NOK);
+                }
+            }
+            else
+            {
+                DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
+            }
+
+
+            WGlobal_Title.Text = MYGlobalLanguage.MYPageContent_Global + " (" + TmpGlobal + " Kg)";
+            // Bars are two units wide per kilogram, so 80 Kg gives 160. int.Parse throws on a
+            // decimal or empty value, and nothing here catches it.
+            WGlobal_Box.WidthRequest = int.Parse(TmpGlobal) * 2;
+
+            WOrigin_Title.Text = MYGlobalLanguage.MYPageContent_CountryOrigin + " (" + TmpOrigin + " Kg)";
+            WOrigin_Box.WidthRequest = int.Parse(TmpOrigin) * 2;
+
+            WLivingIn_Title.Text = MYGlobalLanguage.MYPageContent_CountryLivingIn + " (" + TmpLivingIn + " Kg)";
+            WLivingIn_Box.WidthRequest = int.Parse(TmpLivingIn) * 2;
+
+            WYou_Title.Text = MYGlobalLanguage.MYPageContent_You + " (" + MYGlobalConstants.MYUserDB_Weight + " Kg)";
+            WYou_Box.WidthRequest = MYGlobalConstants.MYUserDB_Weight * 2;
+
+            try
+            {
+                Double WBM = 0;
+                Double LBM = 0;
+                Double BMM = 0;
+
+                if (MYGlobalConstants.MYUserDB_Sex == "MALE")
+                {
+                    // WBM and LBM are two separate lean-mass estimates from weight in Kg and
+                    // height in cm. A man of 80 Kg and 180 cm gets 61.42 and 57.7.
+                    WBM = (0.407 * MYGlobalConstants.MYUserDB_Weight) + (0.267 * MYGlobalConstants.MYUserDB_Height) - 19.2;
+                    LBM = (0.3281 * MYGlobalConstants.MYUserDB_Weight) + (0.33929 * MYGlobalConstants.MYUserDB_Height) - 29.5336;
+                }
+                else
+                {
+                    WBM = (0.252 * MYGlobalConstants.MYUserDB_Weight) + (0.473 * MYGlobalConstants.MYUserDB_Height) - 48.3;
+                    LBM = (0.29569 * MYGlobalConstants.MYUserDB_Weight) + (0.41813 * MYGlobalConstants.MYUserDB_Height) - 43.2933;
+                }
+
+                // BMM averages the two estimates, 59.56 in that example.
+                BMM = (WBM + LBM) / 2;
+
+                WYou_LBM.WidthRequest = MYGlobalConstants.MYDevice_Width;
+                WYou_LBM.TextColor = MYGlobalConstants.MYBackColor;
+                WYou_LBM.Text = MYGlobalLanguage.MYPageContent_LBM;
+
+                WYou_LBM_Value.WidthRequest = MYGlobalConstants.MYDevice_Width;
+                // This is lean mass as a share of body weight: 59.56 / 80 * 100 = 74.45%. An
+                // integer weight of zero makes this Infinity instead of throwing.
+                WYou_LBM_Value.Text = string.Format("{0:N2}", (BMM / MYGlobalConstants.MYUserDB_Weight * 100)) + "%";
+
+                WYou_BF.WidthRequest = MYGlobalConstants.MYDevice_Width;
+                WYou_BF.TextColor = MYGlobalConstants.MYBackColor;
+                WYou_BF.Text = MYGlobalLanguage.MYPageContent_BF;
+
+                WYou_BF_Value.WidthRequest = MYGlobalConstants.MYDevice_Width;
+                // Body fat is the remainder, 100 - 74.45 = 25.55%.
+                WYou_BF_Value.Text = string.Format("{0:N2}", (100 - (BMM / MYGlobalConstants.MYUserDB_Weight * 100))) + "%";
+            }
+            catch (Exception ex)
+            {
+
+            }
+        }
+
+        /// <summary>
+        /// Loads the BMI averages and fills the BMI bars, the user's category and the ideal weight.
+        /// As in GetWeight, the bars below run even when the request is skipped or fails.
+        /// </summary>
+        private async void GetBMI()
+        {
+            if (MYGlobalFunctions.CheckConnectivity() == 1)
+            {
+                if (MYGlobalConstants.MYUser_Email_ValidFlag == 1)
+                {
+                    MYActivtyIndicator_IsLoading();
+
+                    try
+                    {
+                        MyHTTPResponse = await MYGlobalFunctions.MyHTTPReqRes(("&p6=HWBBB" + "&p7=3").Trim());
+
+                        if (MyHTTPResponse == "NOT_ALLOWED")
+                        {
+                            await DisplayAlert("", MYGlobalLanguage.AccessDenied, MYGlobalLanguage.MYPage_OK);
+                        }
+                        else
+                        {
+                            MyHTTPResponse = MyHTTPResponse.Replace("_Q_", "\"");
+
+                            JObject MyJSON = (JObject)JsonConvert.DeserializeObject(MyHTTPResponse);
+
+                            await Task.Delay(MYGlobalConstants.MYPlatform_DelaySleep);
+
+                            TmpGlobal = MyJSON["Global"].Value<string>();
+                            TmpOrigin = MyJSON["Origin"].Value<string>();
+                            TmpLivingIn = MyJSON["LivingIn"].Value<string>();
+
+                            MyJSON = null;
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+
+                    }
+
+                    MYActivtyIndicator_IsFullyLoaded();
+                }
+                else
+                {
+                    DependencyService.Get<IMYGlobalInterfaces>().MYShortToastAlert(MYGlobalLanguage.MYPage_Email_NOK);
+                }
+            }
+            else
+            {
+                DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
+            }
+
+
+            BMIGlobal_Title.Text = MYGlobalLanguage.MYPageContent_Global + " (" + TmpGlobal + ")";
+            BMIGlobal_Box.WidthRequest = (Convert.ToDouble(TmpGlobal) * 4);
+
+            BMIOrigin_Title.Text = MYGlobalLanguage.MYPageContent_CountryOrigin + " (" + TmpOrigin + ")";
+            BMIOrigin_Box.WidthRequest = (Convert.ToDouble(TmpOrigin) * 4);
+
+            BMILivingIn_Title.Text = MYGlobalLanguage.MYPageContent_CountryLivingIn + " (" + TmpLivingIn + ")";
+            BMILivingIn_Box.WidthRequest = (Convert.ToDouble(TmpLivingIn) * 4);
+
+            try
+            {
+                // Height is in cm, and the factor 10000 turns cm² into m². At 80 Kg and 180 cm the
+                // BMI is 80 * 10000 / 32400 = 24.69. A height of zero gives Infinity, which falls
+                // in the top band.
+                Double TmpBMI = Convert.ToDouble(MYGlobalConstants.MYUserDB_Weight) * 10000 / (Convert.ToDouble(MYGlobalConstants.MYUserDB_Height) * Convert.ToDouble(MYGlobalConstants.MYUserDB_Height));
+
+                BMIYou_Title.Text = MYGlobalLanguage.MYPageContent_You + " (" + string.Format("{0:N2}", TmpBMI) + ")";
+                BMIYou_Box.WidthRequest = (TmpBMI * 4);
+
+                BMIYou_Result_Title.WidthRequest = MYGlobalConstants.MYDevice_Width;
+                BMIYou_Result_Desc.WidthRequest = MYGlobalConstants.MYDevice_Width;
+
+                // The bands are half-open and together cover every number, so exactly one band
+                // applies. A value such as 17.99 is underweight, and 18 is normal. A NaN fails
+                // every test and leaves the labels unchanged.
+                if (TmpBMI < 18) { 
+                    BMIYou_Result_Title.TextColor = Color.Orange;
+                    BMIYou_Result_Title.Text = MYGlobalLanguage.MYPageContent_BMI_UW_Title;
+                    BMIYou_Result_Desc.Text = MYGlobalLanguage.MYPageContent_BMI_UW_Desc;
+                }
+
+                if (TmpBMI >= 18 && TmpBMI < 25) { 
+                    BMIYou_Result_Title.TextColor = Color.Green;
+                    BMIYou_Result_Title.Text = MYGlobalLanguage.MYPageContent_BMI_NO_Title;
+                    BMIYou_Result_Desc.Text = MYGlobalLanguage.MYPageContent_BMI_NO_Desc;
+                }
+
+                if (TmpBMI >= 25 && TmpBMI < 30) { 
+                    BMIYou_Result_Title.TextColor = Color.Orange;
+                    BMIYou_Result_Title.Text = MYGlobalLanguage.MYPageContent_BMI_OW_Title;
+                    BMIYou_Result_Desc.Text = MYGlobalLanguage.MYPageContent_BMI_OW_Desc;
+                }
+
+                if (TmpBMI >= 30 && TmpBMI < 35) { 
+                    BMIYou_Result_Title.TextColor = Color.DarkOrange;
+                    BMIYou_Result_Title.Text = MYGlobalLanguage.MYPageContent_BMI_C1_Title;
+                    BMIYou_Result_Desc.Text = MYGlobalLanguage.MYPageContent_BMI_C1_Desc;
+                }
+
+                if (TmpBMI >= 35 && TmpBMI < 40) { 
+                    BMIYou_Result_Title.TextColor = Color.OrangeRed;
+                    BMIYou_Result_Title.Text = MYGlobalLanguage.MYPageContent_BMI_C2_Title;
+                    BMIYou_Result_Desc.Text = MYGlobalLanguage.MYPageContent_BMI_C2_Desc;
+                }
+
+                if (TmpBMI >= 40) { 
+                    BMIYou_Result_Title.TextColor = Color.DarkRed;
+                    BMIYou_Result_Title.Text = MYGlobalLanguage.MYPageContent_BMI_MO_Title;
+                    BMIYou_Result_Desc.Text = MYGlobalLanguage.MYPageContent_BMI_MO_Desc;
+                }
+            }
+            catch (Exception ex)
+            {
+
+            }
+
+            try
+            {
+                Double TmpBMI = 0;
+
+                // Ideal weight is the weight that gives a target BMI of 22.5 for men and 21 for
+                // everyone else. At 180 cm that is 22.5 * 3.24 = 72.90 Kg.
+                if (MYGlobalConstants.MYUserDB_Sex == "MALE")
+                {
+                    TmpBMI = 22.5 * Convert.ToDouble(MYGlobalConstants.MYUserDB_Height) * Convert.ToDouble(MYGlobalConstants.MYUserDB_Height) / 10000;
+                }
+                else
+                {
+                    TmpBMI = 21 * Convert.ToDouble(MYGlobalConstants.MYUserDB_Height) * Convert.ToDouble(MYGlobalConstants.MYUserDB_Height) / 10000;
+                }
+
+                BMIYou_IdealWeight.WidthRequest = MYGlobalConstants.MYDevice_Width;
+                BMIYou_IdealWeight.TextColor = MYGlobalConstants.MYBackColor;
+                BMIYou_IdealWeight.Text = MYGlobalLanguage.MYPageContent_IdealWeight;
+
+                BMIYou_IdealWeight_Value.WidthRequest = MYGlobalConstants.MYDevice_Width;
+                BMIYou_IdealWeight_Value.Text = string.Format("{0:N2}", TmpBMI) + " Kg";
+            }
+            catch (Exception ex)
+            {
+
+            }
+        }
+
+        /// <summary>
+        /// Loads the averages of one HWBBB option into TmpGlobal, TmpOrigin and TmpLivingIn, as
+        /// GetWeight does.
+        /// </summary>
+        private async Task LoadAverages(string TmpOption)
+        {
+            if (MYGlobalFunctions.CheckConnectivity() == 1)
+            {
+                if (MYGlobalConstants.MYUser_Email_ValidFlag == 1)
+                {
+                    MYActivtyIndicator_IsLoading();
+                    try
+                    {
+                        MyHTTPResponse = await MYGlobalFunctions.MyHTTPReqRes(("&p6=HWBBB" + "&p7=" + TmpOption).Trim());
+                        if (MyHTTPResponse == "NOT_ALLOWED")
+                        {
+                            await DisplayAlert("", MYGlobalLanguage.AccessDenied, MYGlobalLanguage.MYPage_OK);
+                        }
+                        else
+                        {
+                            JObject MyJSON = (JObject)JsonConvert.DeserializeObject(MyHTTPResponse.Replace("_Q_", "\""));
+                            await Task.Delay(MYGlobalConstants.MYPlatform_DelaySleep);
+                            TmpGlobal = MyJSON["Global"].Value<string>();
+                            TmpOrigin = MyJSON["Origin"].Value<string>();
+                            TmpLivingIn = MyJSON["LivingIn"].Value<string>();
+                        }
+                    }
+                    catch (Exception)
+                    {
+                    }
+                    MYActivtyIndicator_IsFullyLoaded();
+                }
+                else
+                {
+                    DependencyService.Get<IMYGlobalInterfaces>().MYShortToastAlert(MYGlobalLanguage.MYPage_Email_NOK);
+                }
+            }
+            else
+            {
+                DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
+            }
+        }
+
+        /// <summary>
+        /// Height bars are one unit wide per cm.
+        /// </summary>
+        private async void GetHeight()
+        {
+            await LoadAverages("1");
+            HGlobal_Title.Text = MYGlobalLanguage.MYPageContent_Global + " (" + TmpGlobal + " Cm)";
+            HGlobal_Box.WidthRequest = Convert.ToDouble(TmpGlobal);
+            HOrigin_Title.Text = MYGlobalLanguage.MYPageContent_CountryOrigin + " (" + TmpOrigin + " Cm)";
+            HOrigin_Box.WidthRequest = Convert.ToDouble(TmpOrigin);
+            HLivingIn_Title.Text = MYGlobalLanguage.MYPageContent_CountryLivingIn + " (" + TmpLivingIn + " Cm)";
+            HLivingIn_Box.WidthRequest = Convert.ToDouble(TmpLivingIn);
+            HYou_Title.Text = MYGlobalLanguage.MYPageContent_You + " (" + MYGlobalConstants.MYUserDB_Height + " Cm)";
+            HYou_Box.WidthRequest = MYGlobalConstants.MYUserDB_Height;
+        }
+
+        /// <summary>
+        /// The user's body surface area is Mosteller's sqrt(height cm * weight kg / 3600) in m²;
+        /// bars are one hundred units wide per m².
+        /// </summary>
+        private async void GetBSA()
+        {
+            await LoadAverages("5");
+            BSAGlobal_Title.Text = MYGlobalLanguage.MYPageContent_Global + " (" + TmpGlobal + " m²)";
+            BSAGlobal_Box.WidthRequest = Convert.ToDouble(TmpGlobal) * 100;
+            BSAOrigin_Title.Text = MYGlobalLanguage.MYPageContent_CountryOrigin + " (" + TmpOrigin + " m²)";
+            BSAOrigin_Box.WidthRequest = Convert.ToDouble(TmpOrigin) * 100;
+            BSALivingIn_Title.Text = MYGlobalLanguage.MYPageContent_CountryLivingIn + " (" + TmpLivingIn + " m²)";
+            BSALivingIn_Box.WidthRequest = Convert.ToDouble(TmpLivingIn) * 100;
+            Double TmpBSA = Math.Sqrt(MYGlobalConstants.MYUserDB_Height * MYGlobalConstants.MYUserDB_Weight / 3600.0);
+            BSAYou_Title.Text = MYGlobalLanguage.MYPageContent_You + " (" + string.Format("{0:N2}", TmpBSA) + " m²)";
+            BSAYou_Box.WidthRequest = TmpBSA * 100;
+        }
+
+        private void GoToMainPage(object sender, EventArgs e)
+        {
+            Navigation.PopToRootAsync();
+        }
+
+        private void MYActivtyIndicator_IsLoading()
+        {
+            MYActivtyIndicator.IsEnabled = true;
+            MYActivtyIndicator.IsVisible = true;
+            MYActivtyIndicator.IsRunning = true;
+        }
+
+        private void MYActivtyIndicator_IsFullyLoaded()
+        {
+            MYActivtyIndicator.IsEnabled = false;
+            MYActivtyIndicator.IsVisible = false;
+            MYActivtyIndicator.IsRunning = false;
         }
 
         /// <summary>

@@ -66,6 +66,10 @@ namespace obviZa
         public static string MYDevice_Platform = "";
         public static string MYDevice_Version = "";
         public static string MYDevice_VersionString = "";
+
+        // CheckConnectivity() and MYUser_Email_ValidFlag are 1 when all is well.
+        public enum MYConnection_Type { Connection_Available = 1 }
+        public enum MYEmail_Check { Email_OK = 1 }
     }
 
     public class MYGlobalFunctions

@@ -7,7 +7,6 @@ using Newtonsoft.Json.Linq;
 using System.Net.Http;
 using Xamarin.Essentials;
 using static obviZa.MYGlobalConstants;
-using obviZa.Models;
 
 namespace obviZa
 {
