@@ -70,6 +70,7 @@ public class Program
         var data = JsonSerializer.Deserialize<Data>(File.ReadAllText(file), new JsonSerializerOptions { PropertyNameCaseInsensitive = true });
         data.BillingType = builder.Configuration["billing"] ?? data.BillingType;
         var server = new Api(data);
+        builder.Services.AddSingleton(data);
         var app = builder.Build();
         app.MapGet("/index.aspx", (HttpRequest r) => server.Answer(q => r.Query[q].ToString()));
         app.MapGet("/api/WV_TipOfDay.aspx", () => Results.Content(server.TipOfDay(DateTime.Today), "text/html"));
