@@ -1,5 +1,6 @@
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
@@ -18,6 +19,11 @@ namespace Tests
     /// </summary>
     public sealed class Driver : IDisposable
     {
+        // The app's static settings as the first commit gives them, taken before any test runs.
+        static readonly (FieldInfo Field, object Value)[] FirstValues =
+            new[] { typeof(MYGlobalConstants), typeof(MYGlobalConstants).Assembly.GetType("obviZa.MYGlobalLanguage") }
+            .SelectMany(t => t.GetFields(BindingFlags.Public | BindingFlags.Static)).Select(f => (f, f.GetValue(null))).ToArray();
+
         readonly WebApplication server;
         readonly TextWriter console = Console.Out;
         public readonly StringWriter Output = new();
@@ -37,9 +43,8 @@ namespace Tests
             server = global::Program.Build(args.ToArray());
             server.StartAsync().Wait();
             Data = server.Services.GetRequiredService<Data>();
-            // The app's static settings start from the values of the first commit.
-            typeof(MYGlobalConstants).TypeInitializer.Invoke(null, null);
-            typeof(MYGlobalConstants).Assembly.GetType("obviZa.MYGlobalLanguage").TypeInitializer.Invoke(null, null);
+            foreach (var (field, value) in FirstValues)
+                field.SetValue(null, value);
             Console.SetOut(Output);
             obviZa.Program.Start(Url, email, offline);
             Phone.Phone.RunUntil(() => false, 300);
