@@ -47,7 +47,8 @@ namespace Tests
                 field.SetValue(null, value);
             Console.SetOut(Output);
             obviZa.Program.Start(Url, email, offline);
-            Phone.Phone.RunUntil(() => false, 300);
+            // The start is done once the user's details are loaded, where there is a user to load.
+            Phone.Phone.RunUntil(() => MYGlobalConstants.MYUser_DetailsFlag == 1, email == "" || offline ? 300 : 3000);
         }
 
         public User User(string email) => Data.Users.Single(u => u.Email == email);
