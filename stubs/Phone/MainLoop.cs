@@ -58,8 +58,6 @@ namespace Phone
 
     class PlatformServices : IPlatformServices
     {
-        static readonly HttpClient Http = new();
-
         public bool IsInvokeRequired => !Phone.Loop.IsMainThread;
         public OSAppTheme RequestedTheme => OSAppTheme.Light;
         public string RuntimePlatform => "StandInPhone";
@@ -88,7 +86,7 @@ namespace Phone
         };
 
         public Color GetNamedColor(string name) => Color.Default;
-        public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => Http.GetStreamAsync(uri, cancellationToken);
+        public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => Phone.Http.GetStreamAsync(uri, cancellationToken);
         public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException("The stand-in phone has no app storage.");
         public void OpenUriAction(Uri uri) => Console.WriteLine("[browser] " + uri);
         public void QuitApplication() { }

@@ -19,7 +19,7 @@ namespace Phone
     public static class Phone
     {
         static readonly object Subscriber = new();
-        static readonly HttpClient Http = new();
+        internal static readonly HttpClient Http = new();
         static readonly ConditionalWeakTable<WebView, string[]> WebPages = new();
         static readonly List<(string Name, Element Element, int Row)> Targets = new();
         static readonly Queue<(string Text, Action<string> Answer)> Dialogs = new();
