@@ -208,7 +208,8 @@ namespace obviZa
                             Picker_CountryOrigin.ItemsSource = MyList;
                             MyIndex = 0;
                             // Ids are compared as strings, because Country_Id is a string and the
-                            // stored id is an int. MyIndex stops at the first match.
+                            // stored id is an int. MyIndex stops at the first match; with no
+                            // match nothing is selected and the stored id stays.
                             foreach (MYClassCountry LocalItem in MyList)
                             {
                                 if (LocalItem.Country_Id == MYGlobalConstants.MYUserDB_Country_Origin.ToString())
@@ -217,7 +218,7 @@ namespace obviZa
                                 }
                                 MyIndex++;
                             };
-                            Picker_CountryOrigin.SelectedIndex = MyIndex;
+                            Picker_CountryOrigin.SelectedIndex = MyIndex < MyList.Count ? MyIndex : -1;
                             //
                             MyIndex = 0;
                             // The response is parsed a second time, so each picker gets its own
@@ -237,7 +238,7 @@ namespace obviZa
                                 }
                                 MyIndex++;
                             };
-                            Picker_CountryLivingIn.SelectedIndex = MyIndex;
+                            Picker_CountryLivingIn.SelectedIndex = MyIndex < MyList.Count ? MyIndex : -1;
                             MyIndex = 0;
 
                         }//End Of elsecheck      

@@ -203,15 +203,14 @@ namespace obviZa
 
 
             WGlobal_Title.Text = MYGlobalLanguage.MYPageContent_Global + " (" + TmpGlobal + " Kg)";
-            // Bars are two units wide per kilogram, so 80 Kg gives 160. int.Parse throws on a
-            // decimal or empty value, and nothing here catches it.
-            WGlobal_Box.WidthRequest = int.Parse(TmpGlobal) * 2;
+            // Bars are two units wide per kilogram, so 80 Kg gives 160.
+            WGlobal_Box.WidthRequest = Convert.ToDouble(TmpGlobal) * 2;
 
             WOrigin_Title.Text = MYGlobalLanguage.MYPageContent_CountryOrigin + " (" + TmpOrigin + " Kg)";
-            WOrigin_Box.WidthRequest = int.Parse(TmpOrigin) * 2;
+            WOrigin_Box.WidthRequest = Convert.ToDouble(TmpOrigin) * 2;
 
             WLivingIn_Title.Text = MYGlobalLanguage.MYPageContent_CountryLivingIn + " (" + TmpLivingIn + " Kg)";
-            WLivingIn_Box.WidthRequest = int.Parse(TmpLivingIn) * 2;
+            WLivingIn_Box.WidthRequest = Convert.ToDouble(TmpLivingIn) * 2;
 
             WYou_Title.Text = MYGlobalLanguage.MYPageContent_You + " (" + MYGlobalConstants.MYUserDB_Weight + " Kg)";
             WYou_Box.WidthRequest = MYGlobalConstants.MYUserDB_Weight * 2;

@@ -104,17 +104,16 @@ namespace obviZa
                 double BMR_RO_KG_CM_YEAR1 = 0, BMR_RO_KG_CM_YEAR2 = 0, BMR_RO_KG_CM_YEAR3 = 0;
                 double CalReqBMR_SPBBB = 0;
 
-                // Age counts calendar years only, so someone born in December of 1990 is taken as
-                // a full year older for the whole of their birth year before the birthday.
-                int SPBBB_Age = DateTime.Now.Year - Convert.ToDateTime(MYGlobalConstants.MYUserDB_DOB).Year;
+                // Age in whole years, one less until this year's birthday.
+                DateTime SPBBB_DOB = Convert.ToDateTime(MYGlobalConstants.MYUserDB_DOB);
+                int SPBBB_Age = DateTime.Now.Year - SPBBB_DOB.Year;
+                if (DateTime.Now < SPBBB_DOB.AddYears(SPBBB_Age)) SPBBB_Age--;
                 
                 // The comparison is exact and case-sensitive, so any value other than "MALE",
                 // including an empty one, takes the female formulas.
                 if (MYGlobalConstants.MYUserDB_Sex == "MALE")
                 {
-                    // Only this first formula scales the age term by 1.2; the other two use age as
-                    // it stands.
-                    BMR_RO_KG_CM_YEAR1 = 66 + 13.7 * MYGlobalConstants.MYUserDB_Weight + 5 * MYGlobalConstants.MYUserDB_Height - 6.8 * SPBBB_Age * 1.2;
+                    BMR_RO_KG_CM_YEAR1 = 66 + 13.7 * MYGlobalConstants.MYUserDB_Weight + 5 * MYGlobalConstants.MYUserDB_Height - 6.8 * SPBBB_Age;
 
                     //https://www.calculator.net/bmr-calculator.html?ctype=metric&csex=male&cage=37&cheightmeter=176&ckg=60&cactivity=1.2&x=113&y=35
                     BMR_RO_KG_CM_YEAR2 = 10 * MYGlobalConstants.MYUserDB_Weight + 6.25 * MYGlobalConstants.MYUserDB_Height - 5 * SPBBB_Age + 5;
@@ -124,7 +123,7 @@ namespace obviZa
                 }
                 else
                 {
-                    BMR_RO_KG_CM_YEAR1 = 655 + 9.6 * MYGlobalConstants.MYUserDB_Weight + 1.8 * MYGlobalConstants.MYUserDB_Height - 4.7 * SPBBB_Age * 1.2;
+                    BMR_RO_KG_CM_YEAR1 = 655 + 9.6 * MYGlobalConstants.MYUserDB_Weight + 1.8 * MYGlobalConstants.MYUserDB_Height - 4.7 * SPBBB_Age;
 
                     //https://www.calculator.net/bmr-calculator.html?ctype=metric&csex=female&cage=37&cheightmeter=176&ckg=60&cactivity=1.2&x=113&y=35
                     BMR_RO_KG_CM_YEAR2 = 10 * MYGlobalConstants.MYUserDB_Weight + 6.25 * MYGlobalConstants.MYUserDB_Height - 5 * SPBBB_Age - 161;

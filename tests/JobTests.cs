@@ -75,8 +75,8 @@ namespace Tests
         {
             using var app = new Driver();
             Analyse(app, "Grid03", "BMR: Basal Metabolic Rate");
-            int age = DateTime.Now.Year - 1985;
-            int bmr = Convert.ToInt32(((655 + 9.6 * 58 + 1.8 * 165 - 4.7 * age * 1.2) + (10 * 58 + 6.25 * 165 - 5 * age - 161)
+            int age = DateTime.Now.Year - 1985 - (DateTime.Now < new DateTime(DateTime.Now.Year, 4, 9) ? 1 : 0);
+            int bmr = Convert.ToInt32(((655 + 9.6 * 58 + 1.8 * 165 - 4.7 * age) + (10 * 58 + 6.25 * 165 - 5 * age - 161)
                 + (9.247 * 58 + 3.098 * 165 - 4.33 * age + 447.593)) / 3);
             app.WaitFor("Global (", "You (" + bmr + " Calories/day)", "Calories Required:",
                 "120+ minutes of exercise per day: ~" + string.Format("{0:N0}", bmr * 1.75));
@@ -104,6 +104,13 @@ namespace Tests
             var anna = app.User("anna@example.com");
             Assert.True(RunUntil(() => anna.Height == 190));
             Assert.Equal((74, 81, "1990-02-03", "MALE", 90), (anna.CountryOrigin, anna.CountryLivingIn, anna.DOB, anna.Sex, anna.Weight));
+            // Stored countries that the list lacks select none and are saved as they were.
+            MYGlobalConstants.MYUserDB_Country_Origin = MYGlobalConstants.MYUserDB_Country_LivingIn = 0;
+            app.Do("tap 1", "=== HIT ===");
+            app.Do("tap Grid00", "Country Living In: 0 France");
+            Assert.DoesNotContain("*", app.Screen);
+            app.Do("tap GoToAnalysisResult", "=== Height ===");
+            Assert.True(RunUntil(() => anna.CountryOrigin == 0 && anna.CountryLivingIn == 0));
         }
 
         [Fact]

@@ -64,8 +64,8 @@ namespace Tests
             app.Do("tap GoToAnalysisResult", "You (25.31)", "Over Weight", "72.90 Kg");
             app.Do("tap 1", "=== HIT ===");
             app.Do("tap Grid03", "*France*");
-            int age = DateTime.Now.Year - 1979;
-            int bmr = Convert.ToInt32(((66 + 13.7 * 82 + 5 * 180 - 6.8 * age * 1.2) + (10 * 82 + 6.25 * 180 - 5 * age + 5)
+            int age = DateTime.Now.Year - 1979 - (DateTime.Now < new DateTime(DateTime.Now.Year, 11, 2) ? 1 : 0);
+            int bmr = Convert.ToInt32(((66 + 13.7 * 82 + 5 * 180 - 6.8 * age) + (10 * 82 + 6.25 * 180 - 5 * age + 5)
                 + (13.397 * 82 + 4.799 * 180 - 5.677 * age + 88.362)) / 3);
             app.Do("tap GoToAnalysisResult", "You (" + bmr + " Calories/day)");
         }
