@@ -150,13 +150,12 @@ namespace obviZa
                         + MYGlobalConstants.MYUserDB_Splitter
                         + MYGlobalConstants.MYUserDB_Weight.ToString()
                         + MYGlobalConstants.MYUserDB_Splitter;
-                        // Any exception from the request is swallowed below, so a failed save
-                        // gives the user no message.
+                        // A failed save shows the connection toast below.
                         await MYGlobalFunctions.MyHTTPReqRes(MyPostData.Trim());
                         //@End $GetDataFromDB
                     }
                     catch (Exception) { 
-                        //THERE IS NOTHING TO DO
+                        DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
                     }
                     // The indicator is hidden whether the request finished or threw.
                     MYActivtyIndicator_IsFullyLoaded();
@@ -243,7 +242,7 @@ namespace obviZa
 
                         }//End Of elsecheck      
                     }
-                    catch (Exception) { /*THERE IS NOTHING TO DO*/ }
+                    catch (Exception) { DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK); }
                     //#
                     MYActivtyIndicator_IsFullyLoaded();
                 }

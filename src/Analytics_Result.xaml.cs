@@ -184,11 +184,11 @@ namespace obviZa
                     }
                     catch (Exception ex)
                     {
-                        
+                        DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
                     }
 
                     // The spinner is always cleared after a failed request as well, because the
-                    // catch above swallows every error.
+                    // catch above takes every error.
                     MYActivtyIndicator_IsFullyLoaded();
                 }
                 else
@@ -297,7 +297,7 @@ namespace obviZa
                     }
                     catch (Exception ex)
                     {
-
+                        DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
                     }
 
                     MYActivtyIndicator_IsFullyLoaded();
@@ -436,6 +436,7 @@ namespace obviZa
                     }
                     catch (Exception)
                     {
+                        DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
                     }
                     MYActivtyIndicator_IsFullyLoaded();
                 }

@@ -59,6 +59,7 @@ namespace obviZa
                     }
                     catch(Exception )
                     {
+                        DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
                     }      
 
                     // This is reached after both a success and a caught failure, so the loading
