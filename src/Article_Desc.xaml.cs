@@ -186,8 +186,8 @@ namespace obviZa
                             }
                         }
                     }
-                    catch (Exception) { };
-                    // Runs after both the success path and a swallowed exception, so the spinner
+                    catch (Exception) { DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK); };
+                    // Runs after both the success path and a caught exception, so the spinner
                     // is always hidden once a request was made.
                     MYActivtyIndicator_IsFullyLoaded();
                 }

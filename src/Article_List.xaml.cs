@@ -54,10 +54,10 @@ namespace obviZa
 
                         MyHTTPResponse = await MYGlobalFunctions.MyHTTPReqRes("&p6=GETARTICLESLIST".Trim());
 
-                        // A denied request keeps the "NOT_ALLOWED" text in MyHTTPResponse, so
-                        // later filtering parses that text instead of a list.
+                        // A denied request leaves no text for later filtering to parse.
                         if (MyHTTPResponse == "NOT_ALLOWED")
                         {
+                            MyHTTPResponse = "";
                             await DisplayAlert("", MYGlobalLanguage.AccessDenied, MYGlobalLanguage.MYPage_OK);
                         }
                         else
@@ -74,6 +74,8 @@ namespace obviZa
                     }
                     catch (Exception)
                     {
+                        MyHTTPResponse = "";
+                        DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
                     }
 
                     MYActivtyIndicator_IsFullyLoaded();
@@ -99,9 +101,8 @@ namespace obviZa
             //Refresh list 
             MyList_Article.BeginRefresh();
 
-            // Filtering re-parses the raw response kept from the last successful load, so a failed
-            // or denied load leaves the old text to filter on; an empty response gives a null list
-            // and the list is left as it was.
+            // Filtering re-parses the response kept from the load; a failed or denied load leaves
+            // it empty, which gives a null list, and the list is left as it was.
             List<MYClassArticleList> MyList = JsonConvert.DeserializeObject<List<MYClassArticleList>>(MyHTTPResponse);
 
             if (MyList != null)

@@ -83,8 +83,8 @@ namespace obviZa
                             // into double quotes before parsing; the JSON is only valid after this
                             // step.
                             MyHTTPResponse = MyHTTPResponse.Replace("_Q_", "\"");
-                            // A reply that is not a JSON object throws here and lands in the empty
-                            // catch, which leaves the labels as they were.
+                            // A reply that is not a JSON object throws here and lands in the catch,
+                            // which shows the connection toast and leaves the labels as they were.
                             JObject MyContent = (JObject)JsonConvert.DeserializeObject(MyHTTPResponse);
                             // Yields before the labels are filled, so the activity indicator can
                             // show before the UI update; the length comes from
@@ -103,7 +103,7 @@ namespace obviZa
                     }
                     catch (Exception)
                     {
-
+                        DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
                     }
 
                     // Runs after the try/catch, so the indicator is hidden on success, on
@@ -132,7 +132,7 @@ namespace obviZa
             }
             catch
             {
-                await TextToSpeech.SpeakAsync(Content_ShortDesc_Text.Text);
+                try { await TextToSpeech.SpeakAsync(Content_ShortDesc_Text.Text); } catch { }
             }
         }
 

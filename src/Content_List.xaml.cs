@@ -85,6 +85,7 @@ namespace obviZa
                         // and the list is left as it was.
                         if (MyHTTPResponse == "NOT_ALLOWED")
                         {
+                            MyHTTPResponse = "";
                             await DisplayAlert("", MYGlobalLanguage.AccessDenied, MYGlobalLanguage.MYPage_OK);
                         }
                         else
@@ -102,6 +103,8 @@ namespace obviZa
                     }
                     catch (Exception)
                     {
+                        MyHTTPResponse = "";
+                        DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
                     }
                     // Runs after both success and a caught exception, so the indicator never stays
                     // spinning once a request has been made.

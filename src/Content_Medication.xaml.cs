@@ -114,8 +114,8 @@ namespace obviZa
                         // line fails without turning them back first.
                         MyHTTPResponse = MyHTTPResponse.Replace("_Q_", "\""); // never remove it.
                         // A missing key or a reply that is not a JSON object throws here or below;
-                        // the empty catch swallows it, and fields already assigned keep their new
-                        // text while the rest keep what they had.
+                        // the catch shows the connection toast, and fields already assigned keep
+                        // their new text while the rest keep what they had.
                         JObject MyContent = (JObject)Newtonsoft.Json.JsonConvert.DeserializeObject(MyHTTPResponse);
                         await Task.Delay(MYGlobalConstants.MYPlatform_DelaySleep);
 
@@ -133,6 +133,7 @@ namespace obviZa
                     }
                     catch (Exception)
                     {
+                        DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
                     }
                     // Reached on success and on any caught exception, so the indicator is always
                     // hidden once loading has started.
@@ -167,8 +168,8 @@ namespace obviZa
             }
             catch
             {
-                // An exception thrown here is not caught and escapes an async void handler.
-                await TextToSpeech.SpeakAsync(Content_ShortDesc_Text.Text);
+                // Without speech either, the page stays silent.
+                try { await TextToSpeech.SpeakAsync(Content_ShortDesc_Text.Text); } catch { }
             }
         }
 

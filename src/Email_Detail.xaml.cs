@@ -67,7 +67,7 @@ namespace  obviZa
 
 
 		    // [EmailBody_Link]::
-			EmailBody_Link.Source = MYGlobalConstants.MYPlatform_EmailDetail + "?MsgId=" + TmpEmailId + "&MsgEmail=" + MYGlobalConstants.MYUser_Email;
+			EmailBody_Link.Source = MYGlobalConstants.MYPlatform_EmailDetail + "?MsgId=" + TmpEmailId + "&MsgEmail=" + Uri.EscapeDataString(MYGlobalConstants.MYUser_Email);
 
 
 			// This call is not awaited, so the constructor returns before the details arrive. The
@@ -110,7 +110,7 @@ namespace  obviZa
                         MyHTTPResponse = MyHTTPResponse.Replace("_Q_", "\"");
 
                         // If the reply is not a JSON object, the cast throws. The catch below then
-                        // leaves every label unchanged.
+                        // shows the connection toast and leaves every label unchanged.
                         JObject MyEmailMessage = (JObject)JsonConvert.DeserializeObject(MyHTTPResponse);
                         await System.Threading.Tasks.Task.Delay(MYGlobalConstants.MYPlatform_DelaySleep);
 
@@ -125,10 +125,11 @@ namespace  obviZa
 
 
 			// Want to reload the WebView.
-			EmailBody_Link.Source = MYGlobalConstants.MYPlatform_EmailDetail + "?MsgId=" + EmailId_Value.Text + "&MsgEmail=" + MYGlobalConstants.MYUser_Email;
+			EmailBody_Link.Source = MYGlobalConstants.MYPlatform_EmailDetail + "?MsgId=" + EmailId_Value.Text + "&MsgEmail=" + Uri.EscapeDataString(MYGlobalConstants.MYUser_Email);
                      }
                     catch (Exception)
                     {
+                        DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
                     }
 
 
@@ -178,12 +179,16 @@ namespace  obviZa
 			    }
 
 
-			// The mailbox page is pushed as a new page rather than popped back to. This detail
-			// page stays on the navigation stack beneath it.
+			// The mailbox page is pushed as a new page, so its lists load again; the mailbox
+			// beneath this page, which still lists the deleted message, and this detail page of it
+			// leave the navigation stack.
 			await Navigation.PushAsync(new Service_Email());
+			Navigation.RemovePage(Navigation.NavigationStack[Navigation.NavigationStack.Count - 3]);
+			Navigation.RemovePage(this);
 			}
 			catch (Exception)
 			{
+				DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
 			}
 			MYActivtyIndicator_IsFullyLoaded();
 

@@ -32,8 +32,8 @@ namespace obviZa
         }
 
         /// <summary>
-        /// Async void so the constructor can start the load; failures inside the try are swallowed,
-        /// leaving the list unchanged.
+        /// Async void so the constructor can start the load; failures inside the try show the
+        /// connection toast and leave the list unchanged.
         /// </summary>
         private async void GetEmailMessages_Received()
         {
@@ -51,6 +51,7 @@ namespace obviZa
 
                         if (MyHTTPResponse_Received == "NOT_ALLOWED")
                         {
+                            MyHTTPResponse_Received = "";
                             await DisplayAlert("", @MYGlobalLanguage.AccessDenied, @MYGlobalLanguage.MYPage_OK);
                         }
                         else
@@ -68,7 +69,8 @@ namespace obviZa
                     }
                     catch (Exception)
                     {
-
+                        MyHTTPResponse_Received = "";
+                        DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
                     }
 
                     // Placed after the try/catch so the indicator is hidden even when the request
@@ -93,8 +95,8 @@ namespace obviZa
             // The list is rebuilt from the stored response on every keystroke, so filtering always
             // starts from the full set, not the previous result.
             var items = JsonConvert.DeserializeObject<List<MYClassEmailMessage>>(MyHTTPResponse_Received);
-            // Before any load the field is empty, which deserializes to null; EndRefresh must
-            // still run on this path.
+            // Before any load, and after a refused or failed one, the field is empty, which
+            // deserializes to null; EndRefresh must still run on this path.
             if (items == null)
             {
                 MyList_Received.EndRefresh();

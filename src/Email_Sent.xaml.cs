@@ -50,6 +50,7 @@ namespace obviZa
                         // is checked before any parsing.
                         if (MyHTTPResponse_Sent == "NOT_ALLOWED")
                         {
+                            MyHTTPResponse_Sent = "";
                             await DisplayAlert("", MYGlobalLanguage.AccessDenied, MYGlobalLanguage.MYPage_OK);
 
                         }
@@ -71,7 +72,7 @@ namespace obviZa
                         
 
                     }
-                    catch (Exception e) { }
+                    catch (Exception e) { MyHTTPResponse_Sent = ""; DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK); }
 
                     // ActivityIndicator
                     MYActivtyIndicator_IsFullyLoaded();
@@ -99,8 +100,10 @@ namespace obviZa
             // that were filtered out.
             List<MYClassEmailMessage> MyList_Sent_Temp = JsonConvert.DeserializeObject<List<MYClassEmailMessage>>(MyHTTPResponse_Sent);
             // Both sides are upper-cased, so the match ignores case. Empty search text matches
-            // every message and shows the full list again.
-            MyList_Sent.ItemsSource = MyList_Sent_Temp.Where(filter => filter.Email_Subject.ToUpper().Contains(e.NewTextValue.ToUpper()));
+            // every message and shows the full list again. An empty response gives a null list,
+            // and the list is left as it was.
+            if (MyList_Sent_Temp != null)
+                MyList_Sent.ItemsSource = MyList_Sent_Temp.Where(filter => filter.Email_Subject.ToUpper().Contains(e.NewTextValue.ToUpper()));
 
             MyList_Sent.EndRefresh();
         }

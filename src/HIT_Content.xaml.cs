@@ -71,9 +71,10 @@ namespace obviZa
                     }
                     catch (Exception)
                     {
+                        DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
                     }
 
-                    // Reached both after success and after a swallowed exception, so the indicator
+                    // Reached both after success and after a caught exception, so the indicator
                     // is always hidden once the request finishes or fails.
                     MYActivtyIndicator_IsFullyLoaded();
                 }
@@ -103,7 +104,7 @@ namespace obviZa
             {
                     // If playing the audio file throws, the same Tip_Audio value is read aloud as
                     // text instead.
-                    await TextToSpeech.SpeakAsync(tappedItem.Tip_Audio);
+                    try { await TextToSpeech.SpeakAsync(tappedItem.Tip_Audio); } catch { }
             }                          
         }
 

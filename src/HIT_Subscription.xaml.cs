@@ -67,7 +67,7 @@ namespace obviZa
                             MySubscribedThemes.ItemsSource = MyList;
                         }
                     }
-                    catch { };
+                    catch { DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK); };
 
                     // Runs after the try/catch, so the indicator is hidden even when the request
                     // or the JSON parse throws.

@@ -75,6 +75,7 @@ namespace obviZa
                         // refused; it must be checked before parsing.
                         if (MyHTTPResponse_Themes == "NOT_ALLOWED")
                         {
+                            MyHTTPResponse_Themes = "";
                             await DisplayAlert("", MYGlobalLanguage.AccessDenied, MYGlobalLanguage.MYPage_OK);
                         }
                         else
@@ -93,6 +94,8 @@ namespace obviZa
                     }
                     catch (Exception)
                     {
+                        MyHTTPResponse_Themes = "";
+                        DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
                     }
                     // Runs after the try block, so the indicator is hidden even when parsing or
                     // the request throws.
@@ -123,7 +126,7 @@ namespace obviZa
 
             MyTipThemesList.BeginRefresh();
             // An empty stored response deserializes to null, so the list stays untouched until
-            // themes have loaded.
+            // themes have loaded, and after a refused or failed load.
             var MyList = JsonConvert.DeserializeObject<List<MYClassThemeList>>(MyHTTPResponse_Themes);
             if (MyList != null)
             {

@@ -162,7 +162,7 @@ namespace obviZa
                     MySEQ1 = MySEQ1 + "&p2=" + MYGlobalConstants.MYDevice_CountryISO.ToUpper().Trim();
                     MySEQ1 = MySEQ1 + "&p3=" + MYGlobalConstants.MYDevice_LangISO.ToUpper().Trim();
                     MySEQ1 = MySEQ1 + "&p4=" + MYGlobalConstants.MYPlatform_WLP.ToUpper().Trim();
-                    MySEQ1 = MySEQ1 + "&p5=" + MYGlobalConstants.MYUser_Email.ToUpper().Trim();
+                    MySEQ1 = MySEQ1 + "&p5=" + Uri.EscapeDataString(MYGlobalConstants.MYUser_Email.ToUpper().Trim());
                     MySEQ1 = MySEQ1 + MyTmpReq;
 
                     var httpClientHandler = new HttpClientHandler();
@@ -220,7 +220,7 @@ namespace obviZa
                     }
                     catch (Exception)
                     {
-
+                        DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
                     }
                 }
                 else

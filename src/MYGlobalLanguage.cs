@@ -430,7 +430,7 @@ namespace obviZa
                         MYPageEmail_To = "À";
                         MYPageEmail_Date = "Daté";
                         MYPageContent_Global = "Global";
-                        MYPageContent_You = "You";
+                        MYPageContent_You = "Vous";
                         MYPageContent_CountryOrigin = "Pays d'origine";
                         MYPageContent_CountryLivingIn = "Pays de résidence";
                         MYPageContent_DateOfBirth = "Date de naissance";
@@ -596,7 +596,7 @@ namespace obviZa
                         MYPageTitle_BarCodeResult = "Barcode-Ergebnis";
                         MYPageTitle_QRCodeResult = "QR-Code-Ergebnis";
                         MYPageTitle_Email = "Nachricht";
-                        MYPageTitle_Email_Received = "Received";
+                        MYPageTitle_Email_Received = "Empfangen";
                         MYPageTitle_Email_Sent = "Gesendet";
                         MYPageTitle_MainPage = MYPlatform_AppName;
                         MYPageTitle_HIT = "Tipps";
@@ -610,11 +610,11 @@ namespace obviZa
                         MYPageTitle_Quiz = "Quiz";
                         MYPageTitle_Quiz_PlayAgain_Button = "Wieder spielen";
                         MYPageTitle_Analyse = "Analysieren";
-                        MYPageEmail_From = "From";
-                        MYPageEmail_To = "To";
+                        MYPageEmail_From = "Von";
+                        MYPageEmail_To = "An";
                         MYPageEmail_Date = "Datiert";
-                        MYPageContent_Global = "Mundo";
-                        MYPageContent_You = "Vosotros";
+                        MYPageContent_Global = "Weltweit";
+                        MYPageContent_You = "Sie";
                         MYPageContent_CountryOrigin = "Herkunftsland";
                         MYPageContent_CountryLivingIn = "Wohngebiet";
                         MYPageContent_DateOfBirth = "Geburtsdatum";
@@ -730,7 +730,7 @@ namespace obviZa
                         MYPageContent_BMI_MO_Title = "L'obesità patologica";
                         MYPageContent_BMI_MO_Desc = "L'obesità patologica è una malattia cronica che può interferire con la respirazione e la semplice attività del camminare. L'obesità è determinata anche dalla genetica, abitudini, metabolismo e abitudini alimetari. In base a questi fattori è necessario consultare il medicoche è in grado di impostarvi un regime per la perdita del peso.";
                         MYPageContent_IdealWeight = "Peso Ideale";
-                        MYPageContent_BMR = "TMB: Taux Metabolismo Basale";
+                        MYPageContent_BMR = "TMB: Tasso Metabolico Basale";
                         MYPageContent_BMR_Unit = "Calorie/giorno";
                         MYPageContent_BMR_CalReq = "Calorie necessarie";
                         MYPageContent_BSA = "SC: Superficie Corporea";
@@ -1091,7 +1091,7 @@ namespace obviZa
                         MYPageContent_BMI_C1_Title = "Obesidade Classe 1";
                         MYPageContent_BMI_C1_Desc = "Um pode ter risco moderado de doença cardíaca, derrame e diabetes tipo 2 . Dieta deve ser tomado cuidado a sério e começar a fazer pelo menos 6 horas de exercício por semana.";
                         MYPageContent_BMI_C2_Title = "Obesidade Classe 2";
-                        MYPageContent_BMI_C2_Desc = "Peso está se tornando muito importante e pode levar a um risco elevado de doenças cardíacas, derrame e diabetes tipo 2 . Um precisa fazer pelo menos 60 a 90 minutos de exercício físico diário e parar de comer tudo saudável e alimentos com qualquer tipo de gordura";
+                        MYPageContent_BMI_C2_Desc = "Peso está se tornando muito importante e pode levar a um risco elevado de doenças cardíacas, derrame e diabetes tipo 2 . Um precisa fazer pelo menos 60 a 90 minutos de exercício físico diário e parar de comer tudo o que não é saudável e alimentos com qualquer tipo de gordura";
                         MYPageContent_BMI_MO_Title = "Obesidade mórbida";
                         MYPageContent_BMI_MO_Desc = "A obesidade mórbida é uma doença crônica e pode interferir com a respiração e andar. A obesidade é determinada pela genética , comportamento, defina internamente pontos de peso e hábitos alimentares . Devido a esses fatores , recomenda-se consultar o seu médico e de modo que não se perde a capacidade de controlar seu peso.";
                         MYPageContent_IdealWeight = "Peso Ideal";
@@ -1184,7 +1184,7 @@ namespace obviZa
                         MYPageContent_BMI_C1_Title = "Obesidade Classe 1";
                         MYPageContent_BMI_C1_Desc = "Um pode ter risco moderado de doença cardíaca, derrame e diabetes tipo 2 . Dieta deve ser tomado cuidado a sério e começar a fazer pelo menos 6 horas de exercício por semana.";
                         MYPageContent_BMI_C2_Title = "Obesidade Classe 2";
-                        MYPageContent_BMI_C2_Desc = "Peso está se tornando muito importante e pode levar a um risco elevado de doenças cardíacas, derrame e diabetes tipo 2 . Um precisa fazer pelo menos 60 a 90 minutos de exercício físico diário e parar de comer tudo saudável e alimentos com qualquer tipo de gordura";
+                        MYPageContent_BMI_C2_Desc = "Peso está se tornando muito importante e pode levar a um risco elevado de doenças cardíacas, derrame e diabetes tipo 2 . Um precisa fazer pelo menos 60 a 90 minutos de exercício físico diário e parar de comer tudo o que não é saudável e alimentos com qualquer tipo de gordura";
                         MYPageContent_BMI_MO_Title = "Obesidade mórbida";
                         MYPageContent_BMI_MO_Desc = "A obesidade mórbida é uma doença crônica e pode interferir com a respiração e andar. A obesidade é determinada pela genética , comportamento, defina internamente pontos de peso e hábitos alimentares . Devido a esses fatores , recomenda-se consultar o seu médico e de modo que não se perde a capacidade de controlar seu peso.";
                         MYPageContent_IdealWeight = "Peso Ideal";
@@ -1531,7 +1531,7 @@ namespace obviZa
                         MYPageEmail_To = "收件人";
                         MYPageEmail_Date = "约会";
                         MYPageContent_Global = "全球";
-                        MYPageContent_You = "全球";
+                        MYPageContent_You = "你";
                         MYPageContent_CountryOrigin = "原产国";
                         MYPageContent_CountryLivingIn = "居住的国家";
                         MYPageContent_DateOfBirth = "出生日期";

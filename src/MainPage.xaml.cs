@@ -192,10 +192,9 @@ namespace obviZa
 	                                if (MyScanType == "QR")
 	                                {
 
-	                                    // RelativeOrAbsolute accepts plain text that merely forms
-	                                    // a valid relative reference, so some non-link QR text can
-	                                    // still reach the Visit prompt.
-	                                    if (Uri.IsWellFormedUriString(MyScanResult.Text, UriKind.RelativeOrAbsolute))
+	                                    // Only an absolute link reaches the Visit prompt; other QR
+	                                    // text is shown with OK.
+	                                    if (Uri.IsWellFormedUriString(MyScanResult.Text, UriKind.Absolute))
 	                                    {
 	                                        // The browser page opens only if the user picks Visit;
 	                                        // Cancel returns false and nothing more happens.
@@ -218,7 +217,7 @@ namespace obviZa
 	                    }
 	                    catch (Exception)
 	                    {
-	                                 
+	                        DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
 	                    }
 	               
 	                        //Activity Indicator Show off

@@ -64,7 +64,7 @@ InitializeComponent();
                             {
                             // The server marks double quotes as "_Q_", so they are put back before
                             // parsing; a reply that is still not a JSON object throws and lands in
-                            // the empty catch.
+                            // the catch, which shows the connection toast.
                             MyHTTPResponse = MyHTTPResponse.Replace("_Q_", "\"" );              
                             JObject MyTipQuiz = (JObject)JsonConvert.DeserializeObject(MyHTTPResponse);   
                             
@@ -79,8 +79,8 @@ InitializeComponent();
                             }
                            
                         }
-                    catch (Exception){}
-                    // Runs after both success and the swallowed exception, so the indicator never
+                    catch (Exception){ DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK); }
+                    // Runs after both success and the caught exception, so the indicator never
                     // stays spinning after a fetch.
                     MYActivtyIndicator_IsFullyLoaded();
                     }
@@ -102,7 +102,7 @@ InitializeComponent();
                }
             catch                                                                         
                {  
-               await TextToSpeech.SpeakAsync(Quiz_Tip.Text);
+               try { await TextToSpeech.SpeakAsync(Quiz_Tip.Text); } catch { }
                }
         }
 

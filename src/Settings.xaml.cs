@@ -99,7 +99,8 @@ namespace obviZa
                         Picker_Language.ItemsSource    = MyList;
 
                         // The selected index is the position of the first entry whose
-                        // Lang_Selected is "1". For example, flags "0","1","0" give index 1.
+                        // Lang_Selected is "1". For example, flags "0","1","0" give index 1; with
+                        // no flag set nothing is selected.
                         int MyCounter = 0;
                         foreach ( var MyValue in MyList )
                             {
@@ -110,15 +111,16 @@ namespace obviZa
                             MyCounter=MyCounter +1;
                             }
 
-                        Picker_Language.SelectedIndex  = MyCounter;
+                        Picker_Language.SelectedIndex  = MyCounter < MyList.Count ? MyCounter : -1;
                         MyCounter = 0;
                     }
 
                    catch ( Exception )
                     {
+                    DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
                     }
 
-                    // This runs after success and after a swallowed exception, so the spinner is
+                    // This runs after success and after a caught exception, so the spinner is
                     // hidden in both cases.
                     MYActivtyIndicator_IsFullyLoaded();
                 }
@@ -146,9 +148,9 @@ namespace obviZa
             {
                 if ( MYGlobalConstants.MYUser_Email_ValidFlag == 1 )
                 {
-                    // The picker and button stay disabled or hidden after the update, so the
-                    // choice cannot be submitted twice. The user leaves through the result image
-                    // or the toolbar icon.
+                    // The picker and button stay disabled or hidden after a completed update, so
+                    // the choice cannot be submitted twice. The user leaves through the result
+                    // image or the toolbar icon. A failed update shows them again.
                     Picker_Language.IsEnabled              = false;
                     Disclaimer.IsVisible                   = false;
                     Update_Button.IsVisible                = false;
@@ -157,7 +159,7 @@ namespace obviZa
                     try
                         {
                         // A null SelectedItem or a non-numeric Lang_Id throws here. The catch
-                        // absorbs it, and no global is changed.
+                        // takes it, and no global is changed.
                         String MyLang_Id                       = ((MYClassLanguage)Picker_Language.SelectedItem).Lang_Id;
                         // The globals and interface texts change before the server call. A failed
                         // request therefore still leaves the new language active on this device.
@@ -166,16 +168,25 @@ namespace obviZa
                         MYGlobalLanguage.SetLanguageKeys();
                         String MyCmdX                          = "&p6=UPDATELANGUAGE" +
                                                                  "&p7=" + MyLang_Id;
-                        await MYGlobalFunctions.MyHTTPReqRes( MyCmdX.Trim() );
+                        MyHTTPResponse                         = await MYGlobalFunctions.MyHTTPReqRes( MyCmdX.Trim() );
 
                         // The confirmation image appears only if every step above completed
-                        // without an exception.
+                        // without an exception and the server did not refuse the update.
+                        if ( MyHTTPResponse == "NOT_ALLOWED" )
+                           await DisplayAlert( "", MYGlobalLanguage.AccessDenied, MYGlobalLanguage.MYPage_OK );
+                        else
+                        {
                         Update_Result.Source                   = "Right_G.png";
                         Update_Result.IsVisible                = true;
+                        }
                         }
 
                     catch (Exception)
                     {
+                    Picker_Language.IsEnabled              = true;
+                    Disclaimer.IsVisible                   = true;
+                    Update_Button.IsVisible                = true;
+                    DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
                     }
 
                     MYActivtyIndicator_IsFullyLoaded();

@@ -13,11 +13,16 @@ namespace Tests
         [Fact]
         public void Start_ShowsMainPageWithTipOfDayAndLoadsUserDetails()
         {
-            using var app = new Driver();
-            app.WaitFor("=== HIT ===", "Tip of the day");
-            Assert.True(RunUntil(() => MYGlobalConstants.MYUser_DetailsFlag == 1));
-            Assert.Equal(1, MYGlobalConstants.MYUserDB_Id);
-            Assert.Equal("FEMALE", MYGlobalConstants.MYUserDB_Sex);
+            using (var app = new Driver())
+            {
+                app.WaitFor("=== HIT ===", "Tip of the day");
+                Assert.True(RunUntil(() => MYGlobalConstants.MYUser_DetailsFlag == 1));
+                Assert.Equal(1, MYGlobalConstants.MYUserDB_Id);
+                Assert.Equal("FEMALE", MYGlobalConstants.MYUserDB_Sex);
+            }
+            // An e-mail with a plus sign reaches the server as it is.
+            using (var app = new Driver("anna+tips@example.com"))
+                Assert.Contains(app.Data.Users, u => u.Email == "anna+tips@example.com");
         }
 
         [Fact]
@@ -33,6 +38,12 @@ namespace Tests
             using var app = new Driver();
             app.Do("tap Btn_Settings", "*English*");
             app.Do("pick Picker_Language 1");
+            // A failed update shows the connection toast, in the language already switched to,
+            // and can be sent again.
+            string api = MYGlobalConstants.MYPlatform_ApiUrl;
+            MYGlobalConstants.MYPlatform_ApiUrl = app.Url + "/missing";
+            app.Do("tap Update_Button", "[toast] Veuillez vérifier votre connexion Internet.");
+            MYGlobalConstants.MYPlatform_ApiUrl = api;
             app.Do("tap Update_Button", "Right_G.png");
             Assert.True(RunUntil(() => app.User("anna@example.com").LangId == 2));
             app.Do("tap 1", "=== HIT ===");
@@ -68,6 +79,15 @@ namespace Tests
             using var app = new Driver();
             Analyse(app, "Grid02", "BMI: Body Mass Index");
             app.WaitFor("Global (23.40)", "You (21.30)", "Normal Weight", "Ideal Weight", "57.17 Kg");
+            // In Portuguese, class 2 obesity advises against unhealthy food.
+            app.Do("tap 1", "=== HIT ===");
+            app.Do("tap Btn_Settings", "*English*");
+            app.Do("pick Picker_Language 9");
+            app.Do("tap Update_Button", "Right_G.png");
+            app.Do("tap 1", "=== HIT ===");
+            app.Do("tap Grid02", "*France*");
+            app.Do("slide MyWeight 100");
+            app.Do("tap GoToAnalysisResult", "Obesidade Classe 2", "parar de comer tudo o que não é saudável");
         }
 
         [Fact]
@@ -131,6 +151,10 @@ namespace Tests
             app.Do("tap Grid13", "Paracetamol");
             app.Do("tap 4", "=== Paracetamol ===", "Generic Pharma Ltd", "Generic Name", "Fevernil",
                 "liver damage in overdose", "Do not exceed 4 g a day.");
+            // A request that fails shows the connection toast.
+            app.Do("back", "Paracetamol");
+            MYGlobalConstants.MYPlatform_ApiUrl = app.Url + "/missing";
+            app.Do("tap 4", "[toast] Please check your internet connectivity.");
         }
 
         [Fact]

@@ -84,8 +84,19 @@ namespace Tests
         public void BlockedUser_GetsTheNotAccessibleAlert()
         {
             using var app = new Driver("blocked@example.com");
-            app.Do("tap Grid12", "ALERT : Unfortunately, this service is not accessible to you.");
-            Assert.DoesNotContain("row:", app.Screen);
+            // Each refused list stays empty, searched or not.
+            foreach (var (grid, tab) in new[] { ("Grid12", 0), ("Grid14", 0), ("Grid30", 1), ("Grid22", 1), ("Grid22", 2) })
+            {
+                app.Do("tap " + grid);
+                Assert.True(RunUntil(() => app.Screen.Contains("ALERT : Unfortunately, this service is not accessible to you.")));
+                do app.Do("answer ok");
+                while (RunUntil(() => app.Screen.Contains("ALERT"), 500));
+                if (tab > 0)
+                    app.Do("tab " + tab);
+                app.Do("type MySearchBar a");
+                Assert.DoesNotContain("row:", app.Screen);
+                app.Do("tap 1", "=== HIT ===");
+            }
         }
 
         [Fact]
