@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Xamarin.Forms;
@@ -204,13 +205,13 @@ namespace obviZa
 
             WGlobal_Title.Text = MYGlobalLanguage.MYPageContent_Global + " (" + TmpGlobal + " Kg)";
             // Bars are two units wide per kilogram, so 80 Kg gives 160.
-            WGlobal_Box.WidthRequest = Convert.ToDouble(TmpGlobal) * 2;
+            WGlobal_Box.WidthRequest = Convert.ToDouble(TmpGlobal, CultureInfo.InvariantCulture) * 2;
 
             WOrigin_Title.Text = MYGlobalLanguage.MYPageContent_CountryOrigin + " (" + TmpOrigin + " Kg)";
-            WOrigin_Box.WidthRequest = Convert.ToDouble(TmpOrigin) * 2;
+            WOrigin_Box.WidthRequest = Convert.ToDouble(TmpOrigin, CultureInfo.InvariantCulture) * 2;
 
             WLivingIn_Title.Text = MYGlobalLanguage.MYPageContent_CountryLivingIn + " (" + TmpLivingIn + " Kg)";
-            WLivingIn_Box.WidthRequest = Convert.ToDouble(TmpLivingIn) * 2;
+            WLivingIn_Box.WidthRequest = Convert.ToDouble(TmpLivingIn, CultureInfo.InvariantCulture) * 2;
 
             WYou_Title.Text = MYGlobalLanguage.MYPageContent_You + " (" + MYGlobalConstants.MYUserDB_Weight + " Kg)";
             WYou_Box.WidthRequest = MYGlobalConstants.MYUserDB_Weight * 2;
@@ -314,13 +315,13 @@ namespace obviZa
 
 
             BMIGlobal_Title.Text = MYGlobalLanguage.MYPageContent_Global + " (" + TmpGlobal + ")";
-            BMIGlobal_Box.WidthRequest = (Convert.ToDouble(TmpGlobal) * 4);
+            BMIGlobal_Box.WidthRequest = (Convert.ToDouble(TmpGlobal, CultureInfo.InvariantCulture) * 4);
 
             BMIOrigin_Title.Text = MYGlobalLanguage.MYPageContent_CountryOrigin + " (" + TmpOrigin + ")";
-            BMIOrigin_Box.WidthRequest = (Convert.ToDouble(TmpOrigin) * 4);
+            BMIOrigin_Box.WidthRequest = (Convert.ToDouble(TmpOrigin, CultureInfo.InvariantCulture) * 4);
 
             BMILivingIn_Title.Text = MYGlobalLanguage.MYPageContent_CountryLivingIn + " (" + TmpLivingIn + ")";
-            BMILivingIn_Box.WidthRequest = (Convert.ToDouble(TmpLivingIn) * 4);
+            BMILivingIn_Box.WidthRequest = (Convert.ToDouble(TmpLivingIn, CultureInfo.InvariantCulture) * 4);
 
             try
             {
@@ -458,11 +459,11 @@ namespace obviZa
         {
             await LoadAverages("1");
             HGlobal_Title.Text = MYGlobalLanguage.MYPageContent_Global + " (" + TmpGlobal + " Cm)";
-            HGlobal_Box.WidthRequest = Convert.ToDouble(TmpGlobal);
+            HGlobal_Box.WidthRequest = Convert.ToDouble(TmpGlobal, CultureInfo.InvariantCulture);
             HOrigin_Title.Text = MYGlobalLanguage.MYPageContent_CountryOrigin + " (" + TmpOrigin + " Cm)";
-            HOrigin_Box.WidthRequest = Convert.ToDouble(TmpOrigin);
+            HOrigin_Box.WidthRequest = Convert.ToDouble(TmpOrigin, CultureInfo.InvariantCulture);
             HLivingIn_Title.Text = MYGlobalLanguage.MYPageContent_CountryLivingIn + " (" + TmpLivingIn + " Cm)";
-            HLivingIn_Box.WidthRequest = Convert.ToDouble(TmpLivingIn);
+            HLivingIn_Box.WidthRequest = Convert.ToDouble(TmpLivingIn, CultureInfo.InvariantCulture);
             HYou_Title.Text = MYGlobalLanguage.MYPageContent_You + " (" + MYGlobalConstants.MYUserDB_Height + " Cm)";
             HYou_Box.WidthRequest = MYGlobalConstants.MYUserDB_Height;
         }
@@ -475,11 +476,11 @@ namespace obviZa
         {
             await LoadAverages("5");
             BSAGlobal_Title.Text = MYGlobalLanguage.MYPageContent_Global + " (" + TmpGlobal + " m²)";
-            BSAGlobal_Box.WidthRequest = Convert.ToDouble(TmpGlobal) * 100;
+            BSAGlobal_Box.WidthRequest = Convert.ToDouble(TmpGlobal, CultureInfo.InvariantCulture) * 100;
             BSAOrigin_Title.Text = MYGlobalLanguage.MYPageContent_CountryOrigin + " (" + TmpOrigin + " m²)";
-            BSAOrigin_Box.WidthRequest = Convert.ToDouble(TmpOrigin) * 100;
+            BSAOrigin_Box.WidthRequest = Convert.ToDouble(TmpOrigin, CultureInfo.InvariantCulture) * 100;
             BSALivingIn_Title.Text = MYGlobalLanguage.MYPageContent_CountryLivingIn + " (" + TmpLivingIn + " m²)";
-            BSALivingIn_Box.WidthRequest = Convert.ToDouble(TmpLivingIn) * 100;
+            BSALivingIn_Box.WidthRequest = Convert.ToDouble(TmpLivingIn, CultureInfo.InvariantCulture) * 100;
             Double TmpBSA = Math.Sqrt(MYGlobalConstants.MYUserDB_Height * MYGlobalConstants.MYUserDB_Weight / 3600.0);
             BSAYou_Title.Text = MYGlobalLanguage.MYPageContent_You + " (" + string.Format("{0:N2}", TmpBSA) + " m²)";
             BSAYou_Box.WidthRequest = TmpBSA * 100;

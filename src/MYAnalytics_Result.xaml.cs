@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -81,13 +82,13 @@ namespace obviZa
             // fields already hold.
             BMRGlobal_Title.Text = MYGlobalLanguage.MYPageContent_Global + " (" + TmpGlobal + " " + MYGlobalLanguage.MYPageContent_BMR_Unit + ")";
             // Bar width is one tenth of the value in kcal, so 1500 gives a width of 150.
-            BMRGlobal_Box.WidthRequest = Convert.ToDouble(TmpGlobal) / 10;
+            BMRGlobal_Box.WidthRequest = Convert.ToDouble(TmpGlobal, CultureInfo.InvariantCulture) / 10;
 
             BMROrigin_Title.Text = MYGlobalLanguage.MYPageContent_CountryOrigin + " (" + TmpOrigin + " " + MYGlobalLanguage.MYPageContent_BMR_Unit + ")";
-            BMROrigin_Box.WidthRequest = Convert.ToDouble(TmpOrigin) / 10;
+            BMROrigin_Box.WidthRequest = Convert.ToDouble(TmpOrigin, CultureInfo.InvariantCulture) / 10;
 
             BMRLivingIn_Title.Text = MYGlobalLanguage.MYPageContent_CountryLivingIn + " (" + TmpLivingIn + " " + MYGlobalLanguage.MYPageContent_BMR_Unit + ")";
-            BMRLivingIn_Box.WidthRequest = Convert.ToDouble(TmpLivingIn) / 10;
+            BMRLivingIn_Box.WidthRequest = Convert.ToDouble(TmpLivingIn, CultureInfo.InvariantCulture) / 10;
         
 
             //************** YOUR BODY BMR ********************

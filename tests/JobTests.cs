@@ -1,3 +1,4 @@
+using System.Globalization;
 using obviZa;
 using Xunit;
 using ZXing;
@@ -88,6 +89,19 @@ namespace Tests
             app.Do("tap Grid02", "*France*");
             app.Do("slide MyWeight 100");
             app.Do("tap GoToAnalysisResult", "Obesidade Classe 2", "parar de comer tudo o que não é saudável");
+            // On a French phone the server's averages, written with a point, still read.
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
+            try
+            {
+                app.Do("tap 1", "=== HIT ===");
+                app.Do("tap Grid02", "*France*");
+                app.Do("tap GoToAnalysisResult", "(36,73)", "57,17 Kg");
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
