@@ -148,7 +148,60 @@ namespace obviZa
         /// </summary>
         private async void GetWeight()
         {
-            await LoadAverages("2");
+            if (MYGlobalFunctions.CheckConnectivity() == 1)
+            {
+                if (MYGlobalConstants.MYUser_Email_ValidFlag == 1)
+                {
+                    MYActivtyIndicator_IsLoading();
+
+                    try
+                    { 
+                        MyHTTPResponse = await MYGlobalFunctions.MyHTTPReqRes(("&p6=HWBBB" + "&p7=2").Trim());
+
+                        if (MyHTTPResponse == "NOT_ALLOWED")
+                        {
+                            await DisplayAlert("", MYGlobalLanguage.AccessDenied, MYGlobalLanguage.MYPage_OK);
+                        }
+                        else
+                        {
+                            // The server sends "_Q_" in place of double quotes, and they must be
+                            // restored before the text parses as JSON.
+                            MyHTTPResponse = MyHTTPResponse.Replace("_Q_", "\"");
+
+                            JObject MyJSON = (JObject)JsonConvert.DeserializeObject(MyHTTPResponse);
+
+                            // The wait comes between parsing and reading the three fields, so a
+                            // longer platform delay holds the spinner on screen for longer.
+                            await Task.Delay(MYGlobalConstants.MYPlatform_DelaySleep);
+
+                            // A missing key gives null from the indexer, so the Value call throws
+                            // and leaves all three averages at their earlier values.
+                            TmpGlobal = MyJSON["Global"].Value<string>();
+                            TmpOrigin = MyJSON["Origin"].Value<string>();
+                            TmpLivingIn = MyJSON["LivingIn"].Value<string>();
+
+                            MyJSON = null;
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
+                    }
+
+                    // The spinner is always cleared after a failed request as well, because the
+                    // catch above takes every error.
+                    MYActivtyIndicator_IsFullyLoaded();
+                }
+                else
+                {
+                    DependencyService.Get<IMYGlobalInterfaces>().MYShortToastAlert(MYGlobalLanguage.MYPage_Email_NOK);
+                }
+            }
+            else
+            {
+                DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
+            }
+
 
             WGlobal_Title.Text = MYGlobalLanguage.MYPageContent_Global + " (" + TmpGlobal + " Kg)";
             // Bars are two units wide per kilogram, so 80 Kg gives 160.
@@ -214,7 +267,52 @@ namespace obviZa
         /// </summary>
         private async void GetBMI()
         {
-            await LoadAverages("3");
+            if (MYGlobalFunctions.CheckConnectivity() == 1)
+            {
+                if (MYGlobalConstants.MYUser_Email_ValidFlag == 1)
+                {
+                    MYActivtyIndicator_IsLoading();
+
+                    try
+                    {
+                        MyHTTPResponse = await MYGlobalFunctions.MyHTTPReqRes(("&p6=HWBBB" + "&p7=3").Trim());
+
+                        if (MyHTTPResponse == "NOT_ALLOWED")
+                        {
+                            await DisplayAlert("", MYGlobalLanguage.AccessDenied, MYGlobalLanguage.MYPage_OK);
+                        }
+                        else
+                        {
+                            MyHTTPResponse = MyHTTPResponse.Replace("_Q_", "\"");
+
+                            JObject MyJSON = (JObject)JsonConvert.DeserializeObject(MyHTTPResponse);
+
+                            await Task.Delay(MYGlobalConstants.MYPlatform_DelaySleep);
+
+                            TmpGlobal = MyJSON["Global"].Value<string>();
+                            TmpOrigin = MyJSON["Origin"].Value<string>();
+                            TmpLivingIn = MyJSON["LivingIn"].Value<string>();
+
+                            MyJSON = null;
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
+                    }
+
+                    MYActivtyIndicator_IsFullyLoaded();
+                }
+                else
+                {
+                    DependencyService.Get<IMYGlobalInterfaces>().MYShortToastAlert(MYGlobalLanguage.MYPage_Email_NOK);
+                }
+            }
+            else
+            {
+                DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
+            }
+
 
             BMIGlobal_Title.Text = MYGlobalLanguage.MYPageContent_Global + " (" + TmpGlobal + ")";
             BMIGlobal_Box.WidthRequest = (Convert.ToDouble(TmpGlobal, CultureInfo.InvariantCulture) * 4);
@@ -311,8 +409,8 @@ namespace obviZa
         }
 
         /// <summary>
-        /// Loads the averages of one HWBBB option (p7) into TmpGlobal, TmpOrigin and TmpLivingIn.
-        /// A skipped or failed request leaves them as they were.
+        /// Loads the averages of one HWBBB option into TmpGlobal, TmpOrigin and TmpLivingIn, as
+        /// GetWeight does.
         /// </summary>
         private async Task LoadAverages(string TmpOption)
         {
@@ -330,14 +428,8 @@ namespace obviZa
                         }
                         else
                         {
-                            // The server sends "_Q_" in place of double quotes, and they must be
-                            // restored before the text parses as JSON.
                             JObject MyJSON = (JObject)JsonConvert.DeserializeObject(MyHTTPResponse.Replace("_Q_", "\""));
-                            // The wait comes between parsing and reading the three fields, so a
-                            // longer platform delay holds the spinner on screen for longer.
                             await Task.Delay(MYGlobalConstants.MYPlatform_DelaySleep);
-                            // A missing key gives null from the indexer, so the Value call throws
-                            // and leaves all three averages at their earlier values.
                             TmpGlobal = MyJSON["Global"].Value<string>();
                             TmpOrigin = MyJSON["Origin"].Value<string>();
                             TmpLivingIn = MyJSON["LivingIn"].Value<string>();

@@ -15,7 +15,68 @@ namespace obviZa
     {
         protected override async void OnAppearing()
         {
-            await LoadAverages("4");
+            // The fetch happens only when there is a connection and the email is flagged valid,
+            // with both flags equal to 1.
+            if (MYGlobalFunctions.CheckConnectivity() == 1)
+            {
+                if (MYGlobalConstants.MYUser_Email_ValidFlag == 1)
+                {
+                    this.MYActivtyIndicator_IsLoading();
+
+                    //===== GET ANALYTICS START ====
+                    try
+                    {
+                        string TmpPostData = "";
+                        // The p6 and p7 parameters select which analytics the server returns.
+                        TmpPostData = "&p6=HWBBB" + 
+                        "&p7=" + "4";
+
+                        TmpPostData = TmpPostData.Trim();
+                        MyHTTPResponse = await MYGlobalFunctions.MyHTTPReqRes(TmpPostData);
+
+                        // This reply is plain text rather than JSON, so it is checked before any
+                        // parsing.
+                        if (this.MyHTTPResponse == "NOT_ALLOWED")
+                        {
+                            await DisplayAlert("", MYGlobalLanguage.AccessDenied, MYGlobalLanguage.MYPage_OK);
+                        }
+                        else
+                        {
+                            // The server sends quotes as _Q_, and they must be restored before the
+                            // text can parse as JSON.
+                            this.MyHTTPResponse = this.MyHTTPResponse.Replace("_Q_","\"");
+                            JObject MySoruceData = (JObject)JsonConvert.DeserializeObject(this.MyHTTPResponse);
+
+                            await Task.Delay(MYGlobalConstants.MYPlatform_DelaySleep);
+
+                            // A missing key throws here and skips the rest of this block, leaving
+                            // the earlier values in these fields.
+                            TmpGlobal = MySoruceData["Global"].Value<string>();
+                            TmpOrigin = MySoruceData["Origin"].Value<string>();
+                            TmpLivingIn = MySoruceData["LivingIn"].Value<string>();
+                            MySoruceData = null;
+                            
+                        }
+                    }
+                    catch(Exception )
+                    {
+                        DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
+                    }      
+
+                    // This is reached after both a success and a caught failure, so the loading
+                    // indicator is always cleared once loading has started.
+                    this.MYActivtyIndicator_IsFullyLoaded();
+                }
+                else
+                {
+                    DependencyService.Get<IMYGlobalInterfaces>().MYShortToastAlert(MYGlobalLanguage.MYPage_Email_NOK);
+                }
+            }
+            else
+            {
+                DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
+            }
+           
 
             // This runs even when offline or when the fetch failed, showing whatever values these
             // fields already hold.
