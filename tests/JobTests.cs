@@ -57,6 +57,17 @@ namespace Tests
             app.Do("tap GoToAnalysisResult", "=== " + title + " ===");
         }
 
+        // With the server gone, the form's update and both loads of the result page show the
+        // connection toast.
+        static void AnalyseWithoutServer(Driver app)
+        {
+            app.Do("back", "*France*");
+            MYGlobalConstants.MYPlatform_ApiUrl = app.Url + "/missing";
+            int shown = app.Output.ToString().Length;
+            app.Do("tap GoToAnalysisResult");
+            Assert.True(RunUntil(() => app.Output.ToString().Substring(shown).Split("[toast]").Length == 4));
+        }
+
         [Fact]
         public void Height_ShowsAveragesAndTheUsersHeight()
         {
@@ -72,6 +83,7 @@ namespace Tests
             using var app = new Driver();
             Analyse(app, "Grid01", "Weight");
             app.WaitFor("Global (70 Kg)", "You (58 Kg)", "LBM: Lean Body Mass", "75.18%", "BF: Body Fat", "24.82%");
+            AnalyseWithoutServer(app);
         }
 
         [Fact]
@@ -102,6 +114,7 @@ namespace Tests
             {
                 CultureInfo.CurrentCulture = culture;
             }
+            AnalyseWithoutServer(app);
         }
 
         [Fact]
