@@ -33,22 +33,22 @@ namespace obviZa
             // Set before anything else so the search handler never reads a null response.
             MyHTTPResponse_Themes = "";
 
-            // CON01. Instantiate Elements - Important. Must run first to generate Elements.
+            // Instantiate Elements - Important. Must run first to generate Elements.
             InitializeComponent();
 
-            // CON02. Instantiate Languages - Important. Must run second to generate labels & words.
+            // Instantiate Languages - Important. Must run second to generate labels & words.
             MYGlobalLanguage.SetLanguageKeys();
 
-            // CON03. Page Title.
+            // Page Title.
             Title = MYGlobalLanguage.MYPageTitle_Themes;
 
-            // CON04. Background Color.
+            // Background Color.
             BackgroundColor = MYGlobalConstants.MYContentPageBGColor;
 
-            // CON05. Search Tips Bar.
+            // Search Tips Bar.
             MySearchBar.WidthRequest = MYGlobalConstants.MYDevice_Width;
 
-            // CON06. Retrieve Theme List
+            // Retrieve Theme List
             GetThemeList();
 
             }
@@ -69,7 +69,7 @@ namespace obviZa
                     MYActivtyIndicator_IsLoading();
                     try
                     {
-                        // TRY01. Get the ThemeList.
+                        // Get the ThemeList.
                         MyHTTPResponse_Themes = await MYGlobalFunctions.MyHTTPReqRes(("&p6=TIPTHEMELIST").Trim());
                         // The server returns this literal text in place of JSON when access is
                         // refused; it must be checked before parsing.
@@ -88,7 +88,7 @@ namespace obviZa
                             // A platform delay runs before the list is bound to ItemsSource.
                             await Task.Delay(MYGlobalConstants.MYPlatform_DelaySleep);
 
-                            // TRY02. Insert Themes into ListView.
+                            // Insert Themes into ListView.
                             MyTipThemesList.ItemsSource = MyList;
                         }
                     }
@@ -142,7 +142,7 @@ namespace obviZa
 
         private void MyTipThemeTapped(object sender, ItemTappedEventArgs e)
         // -------------------------------------------------------------------------------------------
-        // LOCAL EVENT-HANDLER FUNCTION Segment-05 Tips Themes List Tapped.
+        // LOCAL EVENT-HANDLER FUNCTION Tips Themes List Tapped.
         // -------------------------------------------------------------------------------------------
             {
 
