@@ -45,16 +45,16 @@ namespace obviZa
                             // The server sends quotes as _Q_, and they must be restored before the
                             // text can parse as JSON.
                             this.MyHTTPResponse = this.MyHTTPResponse.Replace("_Q_","\"");
-                            JObject MySoruceData = (JObject)JsonConvert.DeserializeObject(this.MyHTTPResponse);
+                            JObject MySourceData = (JObject)JsonConvert.DeserializeObject(this.MyHTTPResponse);
 
                             await Task.Delay(MYGlobalConstants.MYPlatform_DelaySleep);
 
                             // A missing key throws here and skips the rest of this block, leaving
                             // the earlier values in these fields.
-                            TmpGlobal = MySoruceData["Global"].Value<string>();
-                            TmpOrigin = MySoruceData["Origin"].Value<string>();
-                            TmpLivingIn = MySoruceData["LivingIn"].Value<string>();
-                            MySoruceData = null;
+                            TmpGlobal = MySourceData["Global"].Value<string>();
+                            TmpOrigin = MySourceData["Origin"].Value<string>();
+                            TmpLivingIn = MySourceData["LivingIn"].Value<string>();
+                            MySourceData = null;
                             
                         }
                     }
