@@ -78,7 +78,7 @@ namespace obviZa
                             // The server encodes double quotes as "_Q_", so they must be restored
                             // before the text can parse as JSON. A payload such as
                             // {_Q_Article_Title_Q_:...} becomes {"Article_Title":...}.
-                            MyHTTPResponse = MyHTTPResponse.Replace("_Q_", Convert.ToString('"'));
+                            MyHTTPResponse = MyHTTPResponse.Replace("_Q_", "\"");
                             JObject MyArticle = JsonConvert.DeserializeObject<JObject>(MyHTTPResponse);
                             await Task.Delay(MYGlobalConstants.MYPlatform_DelaySleep);
                             string MYTmpString = "";

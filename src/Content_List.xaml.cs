@@ -98,7 +98,7 @@ namespace obviZa
                             List<MYClassContentList> MyList = JsonConvert.DeserializeObject<List<MYClassContentList>>(MyHTTPResponse);
                             await Task.Delay(MYGlobalConstants.MYPlatform_DelaySleep);                  //<--- Delay position of code
 
-                            (MyList_Content.ItemsSource) = MyList;
+                            MyList_Content.ItemsSource = MyList;
                         }
                     }
                     catch (Exception)

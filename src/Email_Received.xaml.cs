@@ -52,7 +52,7 @@ namespace obviZa
                         if (MyHTTPResponse_Received == "NOT_ALLOWED")
                         {
                             MyHTTPResponse_Received = "";
-                            await DisplayAlert("", @MYGlobalLanguage.AccessDenied, @MYGlobalLanguage.MYPage_OK);
+                            await DisplayAlert("", MYGlobalLanguage.AccessDenied, MYGlobalLanguage.MYPage_OK);
                         }
                         else
                         {
@@ -79,12 +79,12 @@ namespace obviZa
                 }
                 else
                 {
-                    DependencyService.Get<IMYGlobalInterfaces>().MYShortToastAlert(@MYGlobalLanguage.MYPage_Email_NOK);
+                    DependencyService.Get<IMYGlobalInterfaces>().MYShortToastAlert(MYGlobalLanguage.MYPage_Email_NOK);
                 }
             }
             else
             {
-                DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(@MYGlobalLanguage.MYPage_Connection_NOK);
+                DependencyService.Get<IMYGlobalInterfaces>().MYLongToastAlert(MYGlobalLanguage.MYPage_Connection_NOK);
             }
         }
 

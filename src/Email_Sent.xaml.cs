@@ -42,9 +42,7 @@ namespace obviZa
                         string MyRequest = "&p6=GETEMAILMESSAGE" + "&p7=2";
                         Console.WriteLine(MyRequest);
 
-                        string responseTemp = await MYGlobalFunctions.MyHTTPReqRes(MyRequest.Trim());
-
-                        MyHTTPResponse_Sent = responseTemp;
+                        MyHTTPResponse_Sent = await MYGlobalFunctions.MyHTTPReqRes(MyRequest.Trim());
 
                         // The server answers NOT_ALLOWED as plain text rather than JSON, so this
                         // is checked before any parsing.

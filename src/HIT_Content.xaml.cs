@@ -49,7 +49,7 @@ namespace obviZa
                     {
                         // Theme_Id is a hidden label that carries the theme id passed to the
                         // constructor; it is read back here as the request parameter.
-                        this.MyHTTPResponse = await MYGlobalFunctions.MyHTTPReqRes("&p6=GETSUBSCRIBEDTHEMETIPCONTENT" + "&p7=" + Theme_Id.Text.Trim().Trim());
+                        this.MyHTTPResponse = await MYGlobalFunctions.MyHTTPReqRes("&p6=GETSUBSCRIBEDTHEMETIPCONTENT" + "&p7=" + Theme_Id.Text.Trim());
 
                         // The server answers with the literal NOT_ALLOWED when access is refused;
                         // anything else is treated as a JSON tip list.
